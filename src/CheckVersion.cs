@@ -27,7 +27,7 @@ namespace MiraRix.Licence
             {
                 Client.Proxy = null;
                 
-                Client.DownloadFile($"http://www.downloads.example/files/{fileNameOnServer}", fileName);
+                Client.DownloadFile($"{Properties.Settings.Default.DownloadUrl}{fileNameOnServer}", fileName);
                 
                 StreamReader fsr = new StreamReader(fileName, System.Text.Encoding.GetEncoding(1250));
                 string content = fsr.ReadToEnd();
@@ -77,7 +77,7 @@ namespace MiraRix.Licence
                     
                     if (!File.Exists(updateAppPath))
                     {
-                        Client.DownloadFile("http://www.downloads.example/files/update.exe",
+                        Client.DownloadFile(Properties.Settings.Default.DownloadUrl + "update.exe",
                                             System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\Update.exe");
                     }
                     

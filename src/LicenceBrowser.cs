@@ -21,6 +21,15 @@ namespace MiraRix.Licence
         LicenceDataSetTableAdapters.LicenceDataTableAdapter licenceDataTableAdapter = new LicenceDataSetTableAdapters.LicenceDataTableAdapter(); // licencefájl tábla adapter
         LicenceDataSetTableAdapters.LicenceDataItemTableAdapter licenceDataItemTableAdapter = new LicenceDataSetTableAdapters.LicenceDataItemTableAdapter(); // licence opció tábla adapter
 
+        private void SetConnection()
+        {
+            Npgsql.NpgsqlConnection connection = new Npgsql.NpgsqlConnection(Properties.Settings.Default.LicenceConnectionString);
+            licenceDataTableAdapter.Connection = connection;
+            licenceDataItemTableAdapter.Connection = connection;
+            licenceProgramTableAdapter.Connection = connection;
+            licenceBrowserTableAdapter.Connection = connection;
+        }
+
         #endregion set_connection
 
         #region Windows Form Designer generated code

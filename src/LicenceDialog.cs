@@ -30,6 +30,15 @@ namespace MiraRix.Licence
 
         }
 
+        private void SetConnection()
+        {
+            Npgsql.NpgsqlConnection connection = new Npgsql.NpgsqlConnection(Properties.Settings.Default.LicenceConnectionString);
+            getLicenceNrTableAdapter.Connection = connection;
+            licenceDataTableAdapter.Connection = connection;
+            licenceDataItemTableAdapter.Connection = connection;
+            licenceProgramTableAdapter.Connection = connection;
+        }
+
 
         private void LicenceDialog_Load(object sender, EventArgs e)
         {
