@@ -146,8 +146,8 @@ namespace MiraRix.Licence
             // 
             // licenceDataBindingSource
             // 
-            this.licenceDataBindingSource.DataMember = "LicenceData";
             this.licenceDataBindingSource.DataSource = this.licenceDataSet;
+            this.licenceDataBindingSource.DataMember = "LicenceData";
             // 
             // licenceDataSet
             // 
@@ -289,8 +289,8 @@ namespace MiraRix.Licence
             // 
             // licenceDataItemBindingSource
             // 
-            this.licenceDataItemBindingSource.DataMember = "fLicenceDataItemLicenceData";
             this.licenceDataItemBindingSource.DataSource = this.licenceDataBindingSource;
+            this.licenceDataItemBindingSource.DataMember = "fLicenceDataItemLicenceData";
             // 
             // SepPanel
             // 
@@ -621,8 +621,8 @@ namespace MiraRix.Licence
             // 
             // licenceProgramBindingSource
             // 
-            this.licenceProgramBindingSource.DataMember = "FK_LicenceProgram_LicenceData";
             this.licenceProgramBindingSource.DataSource = this.licenceDataBindingSource;
+            this.licenceProgramBindingSource.DataMember = "FK_LicenceProgram_LicenceData";
             // 
             // panel1
             // 

@@ -20,6 +20,9 @@ namespace MiraRix.Licence
 		{
 			InitializeComponent();
             SetConnection();
+            ProductCombo.DataSource = LicenceEnums.Products.Names;
+            ProductCombo.ValueMember = LicenceEnums.Products.ValueMember;
+            ProductCombo.DisplayMember = LicenceEnums.Products.DisplayMember;
             optionIdColumn.DataSource = LicenceEnums.Options.Names;
             optionIdColumn.ValueMember = LicenceEnums.Options.ValueMember;
             optionIdColumn.DisplayMember = LicenceEnums.Options.DisplayMember;
@@ -91,6 +94,7 @@ namespace MiraRix.Licence
         {
             Developer.EndEditBinding(licenceDataBindingSource);
             Developer.EndEditBinding(licenceDataItemBindingSource);
+            Developer.EndEditBinding(licenceProgramBindingSource);
             return licenceDataSet.HasChanges();          
         }
 

@@ -64,6 +64,34 @@ namespace Cobra.Base
             Controls.Add(MainPanel);
         }
 
+        /// <summary>
+        /// A Load hozza az adatokat; utána a részletező rácsok (fő BindingSource-hoz láncolt BindingSource) újraolvassák a listájukat,
+        /// mert a Mono láncolt BindingSource-a az üres listánál marad, amelyet a fő sor megjelenése előtt kapott.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            RefreshDetailSources(this);
+        }
+
+        private static void RefreshDetailSources(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                DataGridView grid = control as DataGridView;
+                BindingSource detail = grid?.DataSource as BindingSource;
+                if (detail != null && detail.DataSource is BindingSource)
+                {
+                    string member = detail.DataMember;
+                    detail.DataMember = string.Empty;
+                    detail.DataMember = member;
+                    grid.DataSource = null;
+                    grid.DataSource = detail;
+                }
+                RefreshDetailSources(control);
+            }
+        }
+
         protected virtual void AcceptChanges()
         {
         }
@@ -79,7 +107,6 @@ namespace Cobra.Base
 
         private void OkButton_Click(object sender, EventArgs e)
         {
-            ValidateChildren();
             try
             {
                 if (HasChanges())

@@ -42,7 +42,7 @@ namespace MiraRix.Licence.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the test's forms did not close");
+            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the test's forms did not close: " + ui.error);
             if (ui.error != null)
                 ExceptionDispatchInfo.Capture(ui.error).Throw();
             Assert.Empty(ui.steps);
@@ -70,33 +70,41 @@ namespace MiraRix.Licence.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
+                if (error != null && form.Modal)
+                {
+                    // After a failure the modal loops end, so that the test finishes with it.
+                    form.DialogResult = DialogResult.Abort;
+                    continue;
+                }
                 if (!form.Visible || handled.Contains(form))
                     continue;
                 if (steps.Count == 0 || !steps.Peek().Item1(form))
                 {
                     if (form.Modal)
-                        Fail(new InvalidOperationException("unexpected " + form.GetType().Name + ": " + (form.GetType().Name == "MessageBoxForm" ? Field(form, "msgbox_text") : form.Text)), form);
+                        Fail(new InvalidOperationException("unexpected " + form.GetType().Name + ": " + (form.GetType().Name == "MessageBoxForm" ? Field(form, "msgbox_text") : form.Text)));
                     continue;
                 }
                 handled.Add(form);
-                try
+                Action<Form> action = steps.Dequeue().Item2;
+                // Run outside the timer's tick, so that the timer goes on ticking in the modal loops the action opens.
+                form.BeginInvoke((Action)(() =>
                 {
-                    steps.Dequeue().Item2(form);
-                }
-                catch (Exception ex)
-                {
-                    Fail(ex, form);
-                }
+                    try
+                    {
+                        action(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        Fail(ex);
+                    }
+                }));
             }
         }
 
-        private void Fail(Exception ex, Form form)
+        private void Fail(Exception ex)
         {
             error = error ?? ex;
             steps.Clear();
-            handled.Add(form);
-            form.DialogResult = DialogResult.Abort;
-            form.Close();
         }
 
         public static object Field(object owner, string name)
@@ -115,16 +123,25 @@ namespace MiraRix.Licence.Tests
             return (T)Field(owner, name);
         }
 
+        /// <summary>Types into a box as a user does: the box takes the focus, so that leaving it writes its value.</summary>
+        public static void Type(Control box, string text)
+        {
+            box.Focus();
+            box.Text = text;
+        }
+
         /// <summary>Clicks a toolbar button of a form by its text.</summary>
         public static void Click(ToolStrip toolStrip, string text)
         {
             toolStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
         }
 
-        /// <summary>Clicks a button of a form by its text.</summary>
+        /// <summary>Clicks a button of a form by its text; the button takes the focus as under the mouse.</summary>
         public static void Click(Control parent, string text)
         {
-            All(parent).OfType<Button>().Single(b => b.Text == text).PerformClick();
+            Button button = All(parent).OfType<Button>().Single(b => b.Text == text);
+            button.Focus();
+            button.PerformClick();
         }
 
         public static IEnumerable<Control> All(Control parent)
@@ -179,11 +196,11 @@ namespace MiraRix.Licence.Tests
             return rows;
         }
 
-        /// <summary>Adds a licence of product 99 with its options and programs; gives its Id.</summary>
-        public static int AddLicence(string code, string partnerName, DateTime validTo, int[] options, int[] programs, string computerId = null)
+        /// <summary>Adds a licence with its options and programs; gives its Id.</summary>
+        public static int AddLicence(int productId, string code, string partnerName, DateTime validTo, int[] options, int[] programs)
         {
-            int id = (int)Execute("INSERT INTO LicenceData (ProductId, Code, CodeNr, LicenceTo, ValidTo, MaxUser, PartnerName, ComputerId)" +
-                " VALUES (99, @p0, @p1, @p2, @p3, 3, @p2, @p4) RETURNING Id", code, int.Parse(code.Substring(code.Length - 4)), partnerName, validTo, computerId);
+            int id = (int)Execute("INSERT INTO LicenceData (ProductId, Code, CodeNr, LicenceTo, ValidTo, MaxUser, PartnerName)" +
+                " VALUES (@p0, @p1, @p2, @p3, @p4, 3, @p3) RETURNING Id", productId, code, int.Parse(code.Substring(code.Length - 4)), partnerName, validTo);
             foreach (int option in options)
                 Execute("INSERT INTO LicenceDataItem (LicenceDataId, OptionId) VALUES (@p0, @p1)", id, option);
             foreach (int program in programs)

@@ -1,0 +1,116 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Cobra.Custom;
+using Xunit;
+
+namespace MiraRix.Licence.Tests
+{
+    /// <summary>
+    /// Browse, new licence and edit licence, through the browser and the dialog against the test database.
+    /// </summary>
+    public class LicenceDataTests
+    {
+        private static readonly DateTime ValidTo = new DateTime(2099, 12, 31);
+
+        private static void InBrowser(Action<Ui, LicenceBrowser> body)
+        {
+            Ui.Run(ui =>
+            {
+                using (LicenceBrowser browser = new LicenceBrowser())
+                {
+                    browser.Show();
+                    body(ui, browser);
+                }
+            });
+        }
+
+        private static string[] Codes(LicenceBrowser browser)
+        {
+            return Ui.Field<CBrowserGrid>(browser, "Browser").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["codeColumn"].Value).ToArray();
+        }
+
+        private static void Select(LicenceBrowser browser, string code)
+        {
+            CBrowserGrid grid = Ui.Field<CBrowserGrid>(browser, "Browser");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["codeColumn"].Value == code).Cells["codeColumn"];
+        }
+
+        private static void SetCell(CDataGrid grid, int row, string column, object value)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.CurrentCell.Value = value;
+        }
+
+        [Fact]
+        public void RefreshListsLicencesAndTheFiltersNarrowThem()
+        {
+            Db.Reset();
+            Db.AddLicence(99, "99-0001", "Alfa Kft", ValidTo, new int[0], new int[0]);
+            Db.AddLicence(99, "99-0002", "Béta Bt", ValidTo, new int[0], new int[0]);
+            Db.AddLicence(1, "01-0001", "Alfa Bt", ValidTo, new int[0], new int[0]);
+            Db.AddLicence(99, "9-9001", "Teszt", ValidTo, new int[0], new int[0]);
+            InBrowser((ui, browser) =>
+            {
+                BrowserToolStrip toolStrip = Ui.Field<BrowserToolStrip>(browser, "browserToolStrip");
+                Ui.Click(toolStrip, "Frissítés");
+                Assert.Equal(new[] { "01-0001", "99-0001", "99-0002" }, Codes(browser));
+
+                Ui.Field<CheckBox>(browser, "TestCheckBox").Checked = true;
+                Ui.Click(toolStrip, "Frissítés");
+                Assert.Equal(new[] { "01-0001", "9-9001", "99-0001", "99-0002" }, Codes(browser));
+
+                Ui.Field<CComboBox>(browser, "ProductCombo").SelectedValue = 99;
+                Ui.Click(toolStrip, "Frissítés");
+                Assert.Equal(new[] { "9-9001", "99-0001", "99-0002" }, Codes(browser));
+
+                Ui.Field<TextBox>(browser, "nameFilterValueEdit").Text = "Alfa";
+                Ui.Click(toolStrip, "Frissítés");
+                Assert.Equal(new[] { "99-0001" }, Codes(browser));
+            });
+        }
+
+        [Fact]
+        public void NewSavesTheLicenceWithItsOptionsAndProgramsAndTheNextCodeFollowsTheHighestOfTheProduct()
+        {
+            Db.Reset();
+            InBrowser((ui, browser) =>
+            {
+                ui.On<LicenceDialog>(dialog =>
+                {
+                    Assert.Equal("99-0001", Ui.Field<TextBox>(dialog, "CodeTextBox").Text);
+                    Assert.Equal("2099.12.31", Ui.Field<DateEdit>(dialog, "ValidToDateEdit").Text);
+                    Assert.Equal("3", Ui.Field<IntegerEdit>(dialog, "MaxUserEdit").Text);
+                    Ui.Type(Ui.Field<TextBox>(dialog, "PartnerNameTextBox"), "Gamma Zrt");
+                    Ui.Type(Ui.Field<TextBox>(dialog, "LicenceToTextBox"), "Gamma");
+                    Ui.Type(Ui.Field<TextBox>(dialog, "EmailTextBox"), "info@gamma.example");
+                    Ui.Type(Ui.Field<TextBox>(dialog, "computerIdTextBox"), "PC-1");
+                    Ui.Type(Ui.Field<IntegerEdit>(dialog, "MaxRecordEdit"), "500");
+                    Ui.Type(Ui.Field<DateEdit>(dialog, "ValidToDateEdit"), "2030.06.30");
+                    Ui.Click(Ui.Field<DataGridToolStrip>(dialog, "dataGridToolStrip"), "Új sor");
+                    SetCell(Ui.Field<CDataGrid>(dialog, "Grid"), 0, "optionIdColumn", 2);
+                    Ui.Click(Ui.Field<DataGridToolStrip>(dialog, "dataGridToolStrip1"), "Új sor");
+                    SetCell(Ui.Field<CDataGrid>(dialog, "programGrid"), 0, "programIdColumn", 1);
+                    Ui.Click(dialog, "OK");
+                });
+                Ui.Click(Ui.Field<BrowserToolStrip>(browser, "browserToolStrip"), "Új");
+
+                Assert.Equal(new[] { "1|99|99-0001|1|Gamma|2030-06-30|3|500|PC-1|Gamma Zrt|info@gamma.example" },
+                    Db.Rows("SELECT Id, ProductId, Code, CodeNr, LicenceTo, to_char(ValidTo, 'YYYY-MM-DD'), MaxUser, MaxRecord, ComputerId, PartnerName, Email FROM LicenceData"));
+                Assert.Equal(new[] { "1|2|True" }, Db.Rows("SELECT LicenceDataId, OptionId, IsEnabled FROM LicenceDataItem"));
+                Assert.Equal(new[] { "1|1" }, Db.Rows("SELECT LicenceDataId, ProgramId FROM LicenceProgram"));
+                Assert.Equal(new[] { "99-0001" }, Codes(browser));
+
+                Db.AddLicence(99, "99-0007", "Delta", ValidTo, new int[0], new int[0]);
+                Db.AddLicence(1, "01-0050", "Epszilon", ValidTo, new int[0], new int[0]);
+                ui.On<LicenceDialog>(dialog =>
+                {
+                    Assert.Equal("99-0008", Ui.Field<TextBox>(dialog, "CodeTextBox").Text);
+                    Ui.Click(dialog, "Mégse");
+                });
+                Ui.Click(Ui.Field<BrowserToolStrip>(browser, "browserToolStrip"), "Új");
+                Assert.Equal("3", Db.Execute("SELECT count(*) FROM LicenceData").ToString());
+            });
+        }
+    }
+}
