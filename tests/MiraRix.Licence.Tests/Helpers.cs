@@ -55,12 +55,13 @@ namespace MiraRix.Licence.Tests
             return this;
         }
 
-        /// <summary>When a message box shows, checks its text and answers it.</summary>
-        public Ui OnMessage(string expected, DialogResult answer)
+        /// <summary>When a message box shows, checks its caption and text and answers it.</summary>
+        public Ui OnMessage(string caption, string text, DialogResult answer)
         {
             steps.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "MessageBoxForm", f =>
             {
-                Assert.Contains(expected, (string)Field(f, "msgbox_text"));
+                Assert.Equal(caption, f.Text);
+                Assert.Contains(text, (string)Field(f, "msgbox_text"));
                 f.DialogResult = answer;
             }));
             return this;
@@ -68,7 +69,7 @@ namespace MiraRix.Licence.Tests
 
         private void Tick()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
             {
                 if (error != null && form.Modal)
                 {

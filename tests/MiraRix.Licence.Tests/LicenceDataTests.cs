@@ -112,5 +112,67 @@ namespace MiraRix.Licence.Tests
                 Assert.Equal("3", Db.Execute("SELECT count(*) FROM LicenceData").ToString());
             });
         }
+        [Fact]
+        public void OpenLoadsTheLicenceSavesAddedChangedAndDeletedRowsOnOkAndCancelDiscards()
+        {
+            Db.Reset();
+            Db.AddLicence(99, "99-0005", "Zeta Kft", ValidTo, new[] { 1, 2 }, new[] { 1, 3 });
+            InBrowser((ui, browser) =>
+            {
+                BrowserToolStrip toolStrip = Ui.Field<BrowserToolStrip>(browser, "browserToolStrip");
+                Ui.Click(toolStrip, "Frissítés");
+                Select(browser, "99-0005");
+                ui.On<LicenceDialog>(dialog =>
+                {
+                    Assert.Equal("Zeta Kft", Ui.Field<TextBox>(dialog, "PartnerNameTextBox").Text);
+                    CDataGrid options = Ui.Field<CDataGrid>(dialog, "Grid");
+                    CDataGrid programs = Ui.Field<CDataGrid>(dialog, "programGrid");
+                    Assert.Equal(new object[] { 1, 2 }, options.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["optionIdColumn"].Value));
+                    Assert.Equal(new object[] { 1, 3 }, programs.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["programIdColumn"].Value));
+                    Ui.Type(Ui.Field<TextBox>(dialog, "PartnerNameTextBox"), "Zéta Kft.");
+                    Ui.Type(Ui.Field<IntegerEdit>(dialog, "MaxUserEdit"), "5");
+                    SetCell(options, 0, "optionIdColumn", 4);
+                    programs.CurrentCell = programs.Rows[1].Cells["programIdColumn"];
+                    Ui.Click(Ui.Field<DataGridToolStrip>(dialog, "dataGridToolStrip1"), "Törlés");
+                    Ui.Click(Ui.Field<DataGridToolStrip>(dialog, "dataGridToolStrip1"), "Új sor");
+                    SetCell(programs, 1, "programIdColumn", 2);
+                    Ui.Click(dialog, "OK");
+                });
+                Ui.Click(toolStrip, "Megnyitás");
+
+                Assert.Equal(new[] { "Zéta Kft.|5" }, Db.Rows("SELECT PartnerName, MaxUser FROM LicenceData"));
+                Assert.Equal(new[] { "1|2", "1|4" }, Db.Rows("SELECT LicenceDataId, OptionId FROM LicenceDataItem ORDER BY OptionId"));
+                Assert.Equal(new[] { "1|1", "1|2" }, Db.Rows("SELECT LicenceDataId, ProgramId FROM LicenceProgram ORDER BY ProgramId"));
+
+                ui.On<LicenceDialog>(dialog =>
+                {
+                    Ui.Type(Ui.Field<TextBox>(dialog, "PartnerNameTextBox"), "Más");
+                    Ui.Click(Ui.Field<DataGridToolStrip>(dialog, "dataGridToolStrip"), "Törlés");
+                    Ui.Click(dialog, "Mégse");
+                });
+                Ui.Click(toolStrip, "Megnyitás");
+                Assert.Equal(new[] { "Zéta Kft.|5" }, Db.Rows("SELECT PartnerName, MaxUser FROM LicenceData"));
+                Assert.Equal(2, Db.Rows("SELECT Id FROM LicenceDataItem").Count);
+            });
+        }
+
+        [Fact]
+        public void ACodeShorterThanFourCharactersWarnsAndSavesNothing()
+        {
+            Db.Reset();
+            InBrowser((ui, browser) =>
+            {
+                ui.On<LicenceDialog>(dialog =>
+                {
+                    Ui.Type(Ui.Field<TextBox>(dialog, "CodeTextBox"), "99");
+                    Ui.Click(dialog, "OK");
+                    Assert.True(dialog.Visible);
+                    Ui.Click(dialog, "Mégse");
+                })
+                .OnMessage("Figyelmeztetés", "", DialogResult.OK);
+                Ui.Click(Ui.Field<BrowserToolStrip>(browser, "browserToolStrip"), "Új");
+                Assert.Empty(Db.Rows("SELECT Id FROM LicenceData"));
+            });
+        }
     }
 }
