@@ -88,13 +88,18 @@ namespace Cobra.Util
     /// </summary>
     public static class PluginParam
     {
-        /// <summary>Beolvassa az XML-t a beágyazott sémájával együtt az adathalmazba.</summary>
+        /// <summary>
+        /// Beolvassa az XML-t a beágyazott sémájával együtt, és az adatait az adathalmazba fésüli
+        /// (a séma egy kapcsolatokkal bíró típusos adathalmazba közvetlenül nem olvasható be újra).
+        /// </summary>
         public static void ReadXml(DataSet dataSet, string xml)
         {
+            DataSet read = new DataSet();
             using (StringReader reader = new StringReader(xml))
             {
-                dataSet.ReadXml(reader, XmlReadMode.ReadSchema);
+                read.ReadXml(reader, XmlReadMode.ReadSchema);
             }
+            dataSet.Merge(read);
         }
     }
 

@@ -55,6 +55,18 @@ namespace MiraRix.Licence.Tests
             return this;
         }
 
+        /// <summary>When the open-file dialog shows, types the file's path and opens it.</summary>
+        public Ui OnOpenFile(string path)
+        {
+            steps.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "DialogForm", f =>
+            {
+                object dialog = Field(f, "owner");
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Field<Button>(dialog, "openSaveButton").PerformClick();
+            }));
+            return this;
+        }
+
         /// <summary>When a message box shows, checks its caption and text and answers it.</summary>
         public Ui OnMessage(string caption, string text, DialogResult answer)
         {
