@@ -2,6 +2,7 @@
 using System;
 using System.Drawing;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Cobra.Util;
 
@@ -185,10 +186,11 @@ namespace Cobra.Base
     /// </summary>
     public class AboutInfo
     {
-        /// <summary>A futó program (belépési szerelvény) verziója.</summary>
+        /// <summary>A futó program (belépési szerelvény) verziója; belépési szerelvény nélkül (pl. tesztgazdában) a hívóé.</summary>
         public Version Version
         {
-            get { return Assembly.GetEntryAssembly().GetName().Version; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return (Assembly.GetEntryAssembly() ?? Assembly.GetCallingAssembly()).GetName().Version; }
         }
     }
 }
