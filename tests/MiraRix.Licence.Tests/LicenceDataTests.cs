@@ -36,10 +36,19 @@ namespace MiraRix.Licence.Tests
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["codeColumn"].Value == code).Cells["codeColumn"];
         }
 
-        private static void SetCell(CDataGrid grid, int row, string column, object value)
+        /// <summary>Chooses an item by its name in a combo cell, as the user does.</summary>
+        private static void Choose(CDataGrid grid, int row, string column, string name)
         {
             grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.CurrentCell.Value = value;
+            grid.BeginEdit(true);
+            ComboBox combo = (ComboBox)grid.EditingControl;
+            combo.SelectedIndex = combo.FindStringExact(name);
+            grid.EndEdit();
+        }
+
+        private static object[] Shown(CDataGrid grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].FormattedValue).ToArray();
         }
 
         [Fact]
@@ -88,9 +97,10 @@ namespace MiraRix.Licence.Tests
                     Ui.Type(Ui.Field<IntegerEdit>(dialog, "MaxRecordEdit"), "500");
                     Ui.Type(Ui.Field<DateEdit>(dialog, "ValidToDateEdit"), "2030.06.30");
                     Ui.Click(Ui.Field<DataGridToolStrip>(dialog, "dataGridToolStrip"), "Új sor");
-                    SetCell(Ui.Field<CDataGrid>(dialog, "Grid"), 0, "optionIdColumn", 2);
+                    Choose(Ui.Field<CDataGrid>(dialog, "Grid"), 0, "optionIdColumn", "Készletkezelés");
                     Ui.Click(Ui.Field<DataGridToolStrip>(dialog, "dataGridToolStrip1"), "Új sor");
-                    SetCell(Ui.Field<CDataGrid>(dialog, "programGrid"), 0, "programIdColumn", 1);
+                    Choose(Ui.Field<CDataGrid>(dialog, "programGrid"), 0, "programIdColumn", "Számlázó program");
+                    Assert.Equal(new object[] { "Készletkezelés" }, Shown(Ui.Field<CDataGrid>(dialog, "Grid"), "optionIdColumn"));
                     Ui.Click(dialog, "OK");
                 });
                 Ui.Click(Ui.Field<BrowserToolStrip>(browser, "browserToolStrip"), "Új");
@@ -127,15 +137,15 @@ namespace MiraRix.Licence.Tests
                     Assert.Equal("Zeta Kft", Ui.Field<TextBox>(dialog, "PartnerNameTextBox").Text);
                     CDataGrid options = Ui.Field<CDataGrid>(dialog, "Grid");
                     CDataGrid programs = Ui.Field<CDataGrid>(dialog, "programGrid");
-                    Assert.Equal(new object[] { 1, 2 }, options.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["optionIdColumn"].Value));
-                    Assert.Equal(new object[] { 1, 3 }, programs.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["programIdColumn"].Value));
+                    Assert.Equal(new object[] { "Számlázás", "Készletkezelés" }, Shown(options, "optionIdColumn"));
+                    Assert.Equal(new object[] { "Számlázó program", "Társasház kezelő program" }, Shown(programs, "programIdColumn"));
                     Ui.Type(Ui.Field<TextBox>(dialog, "PartnerNameTextBox"), "Zéta Kft.");
                     Ui.Type(Ui.Field<IntegerEdit>(dialog, "MaxUserEdit"), "5");
-                    SetCell(options, 0, "optionIdColumn", 4);
+                    Choose(options, 0, "optionIdColumn", "Társasház");
                     programs.CurrentCell = programs.Rows[1].Cells["programIdColumn"];
                     Ui.Click(Ui.Field<DataGridToolStrip>(dialog, "dataGridToolStrip1"), "Törlés");
                     Ui.Click(Ui.Field<DataGridToolStrip>(dialog, "dataGridToolStrip1"), "Új sor");
-                    SetCell(programs, 1, "programIdColumn", 2);
+                    Choose(programs, 1, "programIdColumn", "Készletkezelő program");
                     Ui.Click(dialog, "OK");
                 });
                 Ui.Click(toolStrip, "Megnyitás");
