@@ -94,7 +94,6 @@ namespace MiraRix.Licence
         {
             Developer.EndEditBinding(licenceDataBindingSource);
             Developer.EndEditBinding(licenceDataItemBindingSource);
-            Developer.EndEditBinding(licenceProgramBindingSource);
             return licenceDataSet.HasChanges();          
         }
 

@@ -88,6 +88,7 @@ namespace MiraRix.Licence.Tests
                 ui.On<LicenceDialog>(dialog =>
                 {
                     Assert.Equal("99-0001", Ui.Field<TextBox>(dialog, "CodeTextBox").Text);
+                    Assert.Equal("MiraRix", Ui.Field<CComboBox>(dialog, "ProductCombo").Text);
                     Assert.Equal("2099.12.31", Ui.Field<DateEdit>(dialog, "ValidToDateEdit").Text);
                     Assert.Equal("3", Ui.Field<IntegerEdit>(dialog, "MaxUserEdit").Text);
                     Ui.Type(Ui.Field<TextBox>(dialog, "PartnerNameTextBox"), "Gamma Zrt");
