@@ -53,7 +53,7 @@ namespace MiraRix.Licence
                 lcRow.ValidTo=Convert.ToDateTime("2099.12.31");
                 lcRow.ProductId = 99;
                 lcRow.MaxUser = 3;
-                GetNextLicencCode();
+                GetNextLicenceCode();
                 licenceDataSet.LicenceData.AddLicenceDataRow(lcRow);
             }
             else
@@ -103,7 +103,7 @@ namespace MiraRix.Licence
         }
 
       
-        private void GetNextLicencCode()
+        private void GetNextLicenceCode()
         {
             getLicenceNrTableAdapter.Fill(licenceDataSet.GetLicenceNr, 99);
             if (licenceDataSet.GetLicenceNr.Rows.Count == 0)
@@ -120,7 +120,7 @@ namespace MiraRix.Licence
             
         }
 
-        private void MakeLecenceCode()
+        private void MakeLicenceCode()
         {
             getLicenceNrTableAdapter.Fill(licenceDataSet.GetLicenceNr, 99);
             if (licenceDataSet.GetLicenceNr.Rows.Count == 0)
